@@ -1,0 +1,271 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace POWERLISTLib
+{
+    /// <summary>
+    /// This is the coclass for the playlist control. ComSourceInterfaces names _DPowerListEvents as
+    /// the source interface, and its events are raised through _DPowerListEvents_Event.
+    /// </summary>
+    [TypeLibType(34)]
+    [ClassInterface((short)0)]
+    [Guid("20C2C286-BDE8-441B-B73D-AFA22D914DA5")]
+    [ComSourceInterfaces("POWERLISTLib._DPowerListEvents\0\0")]
+    [ComImport]
+    public class PowerListClass : _DPowerList, PowerList, _DPowerListEvents_Event
+    {
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(11)]
+        public virtual extern void SetTooltipBkColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        public virtual extern void SetTooltipColor(int clr);
+
+        /// <summary>
+        /// hWnd is passed as a 32-bit int, so a window handle only fits when the process is 32-bit.
+        /// On 64-bit, an IntPtr value could be truncated.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        public virtual extern void SetPlayer(int hWnd);
+
+        /// <summary>
+        /// The string is marshalled as a BSTR. A null reference reaches the control as a null BSTR.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        public virtual extern void SetBkImage([MarshalAs(UnmanagedType.BStr)] string lpszURL);
+
+        /// <summary>
+        /// Colour arguments are plain ints passed straight to the control without conversion. Any
+        /// packing or channel order is decided by the control.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        public virtual extern void SetListSelectItemColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        public virtual extern void SetListItemColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        public virtual extern void SetListHotItemColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        public virtual extern void SetListBkColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        public virtual extern void SetListHeaderBkColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        public virtual extern void SetListBorderColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        public virtual extern void SetListHeaderColor(int clr);
+    }
+
+    /// <summary>
+    /// This is the dispatch interface for the control's methods. Calls are dispatched by DispId, so
+    /// the DispId values must match the control and declaration order does not matter.
+    /// </summary>
+    [TypeLibType(4112)]
+    [Guid("3F95A360-48CA-47B4-B9EF-CA19B94D074D")]
+    [InterfaceType(2)]
+    [ComImport]
+    public interface _DPowerList
+    {
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(11)]
+        void SetTooltipBkColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        void SetTooltipColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void SetPlayer(int hWnd);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        void SetBkImage([MarshalAs(UnmanagedType.BStr)] string lpszURL);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        void SetListSelectItemColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        void SetListItemColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        void SetListHotItemColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        void SetListBkColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        void SetListHeaderBkColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        void SetListBorderColor(int clr);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        void SetListHeaderColor(int clr);
+    }
+
+    /// <summary>
+    /// This is a dispatch-only event interface (InterfaceType 2). Events arrive through
+    /// IDispatch.Invoke by DispId, so parameter types must match the control's definitions for
+    /// marshalling to succeed.
+    /// </summary>
+    [TypeLibType(4096)]
+    [Guid("3790C037-C104-4AAC-97D4-0DE9280AF7E3")]
+    [InterfaceType(2)]
+    [ComImport]
+    public interface _DPowerListEvents
+    {
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        void OnPlay([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void OnClick([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        void TrackingPopupMenu(int lTracking);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        void Go2Chat([MarshalAs(UnmanagedType.BStr)] string szServer);
+
+        /// <summary>
+        /// DispId 33 is out of sequence with the other events. The sink matches events by DispId
+        /// and not by declaration order, so this number must match the control's type library.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(33)]
+        void OnClick2([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType, int bClearKeyWord);
+    }
+
+    /// <summary>
+    /// Handler types are ComVisible(false) because only the sink helper is exposed to COM. The
+    /// delegates themselves stay managed-only.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _DPowerListEvents_OnPlayEventHandler([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType);
+
+    [ComVisible(false)]
+    public delegate void _DPowerListEvents_OnClickEventHandler([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType);
+
+    [ComVisible(false)]
+    public delegate void _DPowerListEvents_TrackingPopupMenuEventHandler(int lTracking);
+
+    [ComVisible(false)]
+    public delegate void _DPowerListEvents_Go2ChatEventHandler([MarshalAs(UnmanagedType.BStr)] string szServer);
+
+    [ComVisible(false)]
+    public delegate void _DPowerListEvents_OnClick2EventHandler([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType, int bClearKeyWord);
+
+    /// <summary>
+    /// Receives the control's dispatch events and forwards each one to the matching delegate field.
+    /// When a field is null, that event is dropped silently.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DPowerListEvents_SinkHelper : _DPowerListEvents
+    {
+        public _DPowerListEvents_OnPlayEventHandler m_OnPlayDelegate;
+
+        public _DPowerListEvents_OnClickEventHandler m_OnClickDelegate;
+
+        public _DPowerListEvents_TrackingPopupMenuEventHandler m_TrackingPopupMenuDelegate;
+
+        public _DPowerListEvents_Go2ChatEventHandler m_Go2ChatDelegate;
+
+        public _DPowerListEvents_OnClick2EventHandler m_OnClick2Delegate;
+
+        /// <summary>
+        /// Holds the connection-point cookie for this sink. It starts at 0 until a connection sets
+        /// it, and the same value is needed to disconnect the sink later.
+        /// </summary>
+        public int m_dwCookie;
+
+        internal _DPowerListEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnPlayDelegate = null;
+            m_OnClickDelegate = null;
+            m_TrackingPopupMenuDelegate = null;
+            m_Go2ChatDelegate = null;
+            m_OnClick2Delegate = null;
+        }
+
+        /// <summary>
+        /// Runs on the thread that raised the COM event. An exception thrown by the handler passes
+        /// back through the interop call into the control.
+        /// </summary>
+        public void OnPlay(string szName, string szURL, int lMediaType)
+        {
+            if (m_OnPlayDelegate != null)
+            {
+                m_OnPlayDelegate(szName, szURL, lMediaType);
+                return;
+            }
+        }
+
+        public void OnClick(string szName, string szURL, int lMediaType)
+        {
+            if (m_OnClickDelegate != null)
+            {
+                m_OnClickDelegate(szName, szURL, lMediaType);
+                return;
+            }
+        }
+
+        public void TrackingPopupMenu(int lTracking)
+        {
+            if (m_TrackingPopupMenuDelegate != null)
+            {
+                m_TrackingPopupMenuDelegate(lTracking);
+                return;
+            }
+        }
+
+        public void Go2Chat(string szServer)
+        {
+            if (m_Go2ChatDelegate != null)
+            {
+                m_Go2ChatDelegate(szServer);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// bClearKeyWord is a COM integer flag, so any nonzero value means true. It is passed on
+        /// unchanged and is not converted to bool.
+        /// </summary>
+        public void OnClick2(string szName, string szURL, int lMediaType, int bClearKeyWord)
+        {
+            if (m_OnClick2Delegate != null)
+            {
+                m_OnClick2Delegate(szName, szURL, lMediaType, bClearKeyWord);
+                return;
+            }
+        }
+    }
+}
