@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 namespace POWERLISTLib
 {
@@ -69,6 +70,89 @@ namespace POWERLISTLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(10)]
         public virtual extern void SetListHeaderColor(int clr);
+
+        [DispId(1)]
+        public virtual extern string BackImage { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(13)]
+        public virtual extern string BkColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(14)]
+        public virtual extern string BoderColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(15)]
+        public virtual extern string HeaderBkColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(16)]
+        public virtual extern string HeaderColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(17)]
+        public virtual extern string HotItemColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(18)]
+        public virtual extern string ItemColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(19)]
+        public virtual extern string selectItemColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(20)]
+        public virtual extern string TooltipBkColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(21)]
+        public virtual extern string TooltipColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(22)]
+        public virtual extern string Client { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(23)]
+        public virtual extern string ListServer { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(24)]
+        public virtual extern string GeneraColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(25)]
+        public virtual extern string DeadChannelColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(26)]
+        public virtual extern bool FlatScrollBar { get; set; }
+
+        [DispId(27)]
+        public virtual extern string Publisher { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(28)]
+        public virtual extern string Keyword { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(29)]
+        public virtual extern string Lmt { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(30)]
+        public virtual extern bool UseImgSkin { get; set; }
+
+        [DispId(31)]
+        public virtual extern string SkinPath { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(32)]
+        public virtual extern bool IsVOD { get; set; }
+
+        public virtual extern event _DPowerListEvents_OnPlayEventHandler OnPlay;
+
+        public virtual extern event _DPowerListEvents_OnClickEventHandler OnClick;
+
+        public virtual extern event _DPowerListEvents_TrackingPopupMenuEventHandler TrackingPopupMenu;
+
+        public virtual extern event _DPowerListEvents_Go2ChatEventHandler Go2Chat;
+
+        public virtual extern event _DPowerListEvents_OnClick2EventHandler OnClick2;
+    }
+
+    /// <summary>
+    /// The coclass interface: it carries the GUID of _DPowerList and joins the control's methods and
+    /// properties with its events.
+    /// </summary>
+    [CoClass(typeof(PowerListClass))]
+    [Guid("3F95A360-48CA-47B4-B9EF-CA19B94D074D")]
+    public interface PowerList : _DPowerList, _DPowerListEvents_Event
+    {
     }
 
     /// <summary>
@@ -124,6 +208,69 @@ namespace POWERLISTLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(10)]
         void SetListHeaderColor(int clr);
+
+        [DispId(1)]
+        string BackImage { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(13)]
+        string BkColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(14)]
+        string BoderColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(15)]
+        string HeaderBkColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(16)]
+        string HeaderColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(17)]
+        string HotItemColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(18)]
+        string ItemColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(19)]
+        string selectItemColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(20)]
+        string TooltipBkColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(21)]
+        string TooltipColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(22)]
+        string Client { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(23)]
+        string ListServer { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(24)]
+        string GeneraColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(25)]
+        string DeadChannelColor { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(26)]
+        bool FlatScrollBar { get; set; }
+
+        [DispId(27)]
+        string Publisher { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(28)]
+        string Keyword { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(29)]
+        string Lmt { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(30)]
+        bool UseImgSkin { get; set; }
+
+        [DispId(31)]
+        string SkinPath { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(32)]
+        bool IsVOD { get; set; }
     }
 
     /// <summary>
@@ -160,6 +307,26 @@ namespace POWERLISTLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(33)]
         void OnClick2([MarshalAs(UnmanagedType.BStr)] string szName, [MarshalAs(UnmanagedType.BStr)] string szURL, int lMediaType, int bClearKeyWord);
+    }
+
+    /// <summary>
+    /// The managed view of the control's events. The runtime reads ComEventInterface to create the
+    /// provider that advises a sink helper on the control's connection point for each handler.
+    /// </summary>
+    [ComEventInterface(typeof(_DPowerListEvents), typeof(_DPowerListEvents_EventProvider))]
+    [TypeLibType(16)]
+    [ComVisible(false)]
+    public interface _DPowerListEvents_Event
+    {
+        event _DPowerListEvents_OnPlayEventHandler OnPlay;
+
+        event _DPowerListEvents_OnClickEventHandler OnClick;
+
+        event _DPowerListEvents_TrackingPopupMenuEventHandler TrackingPopupMenu;
+
+        event _DPowerListEvents_Go2ChatEventHandler Go2Chat;
+
+        event _DPowerListEvents_OnClick2EventHandler OnClick2;
     }
 
     /// <summary>
@@ -265,6 +432,39 @@ namespace POWERLISTLib
             {
                 m_OnClick2Delegate(szName, szURL, lMediaType, bClearKeyWord);
                 return;
+            }
+        }
+    }
+
+    internal sealed partial class _DPowerListEvents_EventProvider
+    {
+        /// <summary>
+        /// Dispose invokes this too. Every sink still in the list is unadvised and the connection
+        /// point released, under the lock the add and remove methods take; errors are swallowed, as
+        /// the control may already be gone.
+        /// </summary>
+        ~_DPowerListEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _DPowerListEvents_SinkHelper helper = (_DPowerListEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
             }
         }
     }

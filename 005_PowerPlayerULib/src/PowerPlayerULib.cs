@@ -3,6 +3,7 @@ namespace PowerPlayerULib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System;
+    using System.Threading;
     
     
     /// <summary>
@@ -518,4 +519,144 @@ namespace PowerPlayerULib
     public delegate void _DPowerPlayerUEvents_adsURLDSEventHandler(
                     int lTimeLong, 
                     [MarshalAs(UnmanagedType.BStr)] string lpszURL);
+    
+    /// <summary>
+    /// The managed view of the player's events. The runtime reads ComEventInterface to create the
+    /// provider that advises a sink helper on the player's connection point for each handler.
+    /// </summary>
+    [ComEventInterface(typeof(_DPowerPlayerUEvents), typeof(_DPowerPlayerUEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DPowerPlayerUEvents_Event
+    {
+        event _DPowerPlayerUEvents_PlayStopEventHandler PlayStop;
+
+        event _DPowerPlayerUEvents_PlayStartEventHandler PlayStart;
+
+        event _DPowerPlayerUEvents_StatusTextEventHandler StatusText;
+
+        event _DPowerPlayerUEvents_OnLoginErrorEventHandler OnLoginError;
+
+        event _DPowerPlayerUEvents_OnPlayEventHandler OnPlay;
+
+        event _DPowerPlayerUEvents_TopMostChangedEventHandler TopMostChanged;
+
+        event _DPowerPlayerUEvents_TrackingPopupMenuEventHandler TrackingPopupMenu;
+
+        event _DPowerPlayerUEvents_adsURLDSEventHandler adsURLDS;
+
+        event _DPowerPlayerUEvents_OnParserUrlCompEventHandler OnParserUrlComp;
+    }
+    
+    public partial class PowerPlayerUClass
+    {
+        public virtual extern event _DPowerPlayerUEvents_PlayStopEventHandler PlayStop;
+
+        public virtual extern event _DPowerPlayerUEvents_PlayStartEventHandler PlayStart;
+
+        public virtual extern event _DPowerPlayerUEvents_StatusTextEventHandler StatusText;
+
+        public virtual extern event _DPowerPlayerUEvents_OnLoginErrorEventHandler OnLoginError;
+
+        public virtual extern event _DPowerPlayerUEvents_OnPlayEventHandler OnPlay;
+
+        public virtual extern event _DPowerPlayerUEvents_TopMostChangedEventHandler TopMostChanged;
+
+        public virtual extern event _DPowerPlayerUEvents_TrackingPopupMenuEventHandler TrackingPopupMenu;
+
+        public virtual extern event _DPowerPlayerUEvents_adsURLDSEventHandler adsURLDS;
+
+        public virtual extern event _DPowerPlayerUEvents_OnParserUrlCompEventHandler OnParserUrlComp;
+    }
+    
+    internal sealed partial class _DPowerPlayerUEvents_EventProvider
+    {
+        /// <summary>
+        /// C# cannot declare an event beside the add_X and remove_X methods, so each event of the
+        /// interface is implemented explicitly on them.
+        /// </summary>
+        event _DPowerPlayerUEvents_PlayStopEventHandler _DPowerPlayerUEvents_Event.PlayStop
+        {
+            add { this.add_PlayStop(value); }
+            remove { this.remove_PlayStop(value); }
+        }
+
+        event _DPowerPlayerUEvents_PlayStartEventHandler _DPowerPlayerUEvents_Event.PlayStart
+        {
+            add { this.add_PlayStart(value); }
+            remove { this.remove_PlayStart(value); }
+        }
+
+        event _DPowerPlayerUEvents_StatusTextEventHandler _DPowerPlayerUEvents_Event.StatusText
+        {
+            add { this.add_StatusText(value); }
+            remove { this.remove_StatusText(value); }
+        }
+
+        event _DPowerPlayerUEvents_OnLoginErrorEventHandler _DPowerPlayerUEvents_Event.OnLoginError
+        {
+            add { this.add_OnLoginError(value); }
+            remove { this.remove_OnLoginError(value); }
+        }
+
+        event _DPowerPlayerUEvents_OnPlayEventHandler _DPowerPlayerUEvents_Event.OnPlay
+        {
+            add { this.add_OnPlay(value); }
+            remove { this.remove_OnPlay(value); }
+        }
+
+        event _DPowerPlayerUEvents_TopMostChangedEventHandler _DPowerPlayerUEvents_Event.TopMostChanged
+        {
+            add { this.add_TopMostChanged(value); }
+            remove { this.remove_TopMostChanged(value); }
+        }
+
+        event _DPowerPlayerUEvents_TrackingPopupMenuEventHandler _DPowerPlayerUEvents_Event.TrackingPopupMenu
+        {
+            add { this.add_TrackingPopupMenu(value); }
+            remove { this.remove_TrackingPopupMenu(value); }
+        }
+
+        event _DPowerPlayerUEvents_adsURLDSEventHandler _DPowerPlayerUEvents_Event.adsURLDS
+        {
+            add { this.add_adsURLDS(value); }
+            remove { this.remove_adsURLDS(value); }
+        }
+
+        event _DPowerPlayerUEvents_OnParserUrlCompEventHandler _DPowerPlayerUEvents_Event.OnParserUrlComp
+        {
+            add { this.add_OnParserUrlComp(value); }
+            remove { this.remove_OnParserUrlComp(value); }
+        }
+
+        /// <summary>
+        /// Dispose invokes this too. Every sink still in the list is unadvised and the connection
+        /// point released, under the lock the add and remove methods take; errors are swallowed, as
+        /// the player may already be gone.
+        /// </summary>
+        ~_DPowerPlayerUEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _DPowerPlayerUEvents_SinkHelper helper = (_DPowerPlayerUEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+    }
 }

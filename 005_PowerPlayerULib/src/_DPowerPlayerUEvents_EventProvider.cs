@@ -2,6 +2,7 @@ namespace PowerPlayerULib
 {
     using System;
     using System.Collections;
+    using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
@@ -707,7 +708,7 @@ namespace PowerPlayerULib
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             // Called after the explicit cleanup so the same cleanup is not run a second time from
             // the finalizer queue.
             GC.SuppressFinalize(this);
