@@ -1,8 +1,6 @@
 // Uses the libraries as a program would, against the stand-in for each control's event side
-// (stubs/). Only the parts that the runtime and AxHost play on Windows are done by hand here.
+// (stubs/). The parts that the runtime and AxHost play on Windows are done by stubs/Host.cs.
 using System;
-using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using Stubs;
 
@@ -13,10 +11,10 @@ internal static class Program
         // The channel list: its Windows Forms wrapper and its COM events.
         var listControl = new ControlEventSource(typeof(POWERLISTLib._DPowerListEvents));
         var list = new AxPOWERLISTLib.AxPowerList();
-        Advise(listControl, typeof(POWERLISTLib._DPowerListEvents), new AxPOWERLISTLib.AxPowerListEventMulticaster(list));
+        Host.Advise(listControl, typeof(POWERLISTLib._DPowerListEvents), new AxPOWERLISTLib.AxPowerListEventMulticaster(list));
         list.OnPlay += (sender, e) => Console.WriteLine($"AxPowerList.OnPlay from {sender.GetType().Name}: {e.szName} {e.szURL} {e.lMediaType}");
         list.Go2Chat += (sender, e) => Console.WriteLine($"AxPowerList.Go2Chat from {sender.GetType().Name}: {e.szServer}");
-        var listEvents = Events<POWERLISTLib._DPowerListEvents_Event>(listControl);
+        var listEvents = Host.Events<POWERLISTLib._DPowerListEvents_Event>(listControl);
         listEvents.OnPlay += (name, url, type) => Console.WriteLine($"_DPowerListEvents_Event.OnPlay: {name} {url} {type}");
         listEvents.Go2Chat += server => Console.WriteLine($"_DPowerListEvents_Event.Go2Chat: {server}");
         listControl.Fire("OnPlay", "News", "mms://news", 1);
@@ -26,10 +24,10 @@ internal static class Program
         // The player: its Windows Forms wrapper and its COM events.
         var playerControl = new ControlEventSource(typeof(PowerPlayerULib._DPowerPlayerUEvents));
         var player = new AxPowerPlayerULib.AxPowerPlayerU();
-        Advise(playerControl, typeof(PowerPlayerULib._DPowerPlayerUEvents), new AxPowerPlayerULib.AxPowerPlayerUEventMulticaster(player));
+        Host.Advise(playerControl, typeof(PowerPlayerULib._DPowerPlayerUEvents), new AxPowerPlayerULib.AxPowerPlayerUEventMulticaster(player));
         player.PlayStart += (sender, e) => Console.WriteLine($"AxPowerPlayerU.PlayStart from {sender.GetType().Name}");
         player.StatusText += (sender, e) => Console.WriteLine($"AxPowerPlayerU.StatusText from {sender.GetType().Name}: {e.lpszStatusText}");
-        var playerEvents = Events<PowerPlayerULib._DPowerPlayerUEvents_Event>(playerControl);
+        var playerEvents = Host.Events<PowerPlayerULib._DPowerPlayerUEvents_Event>(playerControl);
         playerEvents.PlayStart += () => Console.WriteLine("_DPowerPlayerUEvents_Event.PlayStart");
         playerEvents.StatusText += text => Console.WriteLine($"_DPowerPlayerUEvents_Event.StatusText: {text}");
         playerControl.Fire("PlayStart");
@@ -39,7 +37,7 @@ internal static class Program
         // The older player: its Windows Forms wrapper.
         var oldPlayerControl = new ControlEventSource(typeof(POWERPLAYERLib._DPowerPlayerEvents));
         var oldPlayer = new AxPOWERPLAYERLib.AxPowerPlayer();
-        Advise(oldPlayerControl, typeof(POWERPLAYERLib._DPowerPlayerEvents), new AxPOWERPLAYERLib.AxPowerPlayerEventMulticaster(oldPlayer));
+        Host.Advise(oldPlayerControl, typeof(POWERPLAYERLib._DPowerPlayerEvents), new AxPOWERPLAYERLib.AxPowerPlayerEventMulticaster(oldPlayer));
         oldPlayer.OnPlay += (sender, e) => Console.WriteLine($"AxPowerPlayer.OnPlay from {sender.GetType().Name}: {e.szName} {e.szURL}");
         oldPlayer.OnLoginError += (sender, e) => Console.WriteLine($"AxPowerPlayer.OnLoginError from {sender.GetType().Name}: {e.lError} {e.szErrorMsg}");
         oldPlayerControl.Fire("OnPlay", "Films", "mms://films");
@@ -54,26 +52,5 @@ internal static class Program
         {
             Console.WriteLine($"AxPowerList.BackImage before the control exists: {e}");
         }
-    }
-
-    // The runtime's part: it reads [ComEventInterface] off the _Event interface and makes its
-    // provider with the control as container.
-    private static T Events<T>(object control)
-    {
-        var attribute = (ComEventInterfaceAttribute)typeof(T).GetCustomAttributes(typeof(ComEventInterfaceAttribute), false)[0];
-        return (T)Activator.CreateInstance(attribute.EventProvider, control);
-    }
-
-    // AxHost's part: its ConnectionPointCookie advises the wrapper's multicaster on the control's
-    // connection point for the event interface.
-    private static void Advise(ControlEventSource control, Type eventInterface, object multicaster)
-    {
-        Guid iid = eventInterface.GUID;
-        IConnectionPoint point;
-        control.FindConnectionPoint(ref iid, out point);
-        int cookie;
-        point.Advise(multicaster, out cookie);
-        // The cookie would hold the connection point until Disconnect; nothing disconnects here.
-        Marshal.ReleaseComObject(point);
     }
 }

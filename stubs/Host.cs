@@ -1,18 +1,12 @@
+// Stand-in for the host's part: what the runtime and AxHost do on Windows to join the libraries to
+// a control, done here against ControlEventSource. The tests and the example both use it.
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using Stubs;
 
-// Windows Forms under Mono wants its controls made one at a time.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
-namespace Tests
+namespace Stubs
 {
-    /// <summary>
-    /// What the runtime and AxHost do on Windows to join the libraries to a control, done here
-    /// against the stand-in.
-    /// </summary>
-    internal static class Host
+    public static class Host
     {
         /// <summary>
         /// The runtime's part: it reads [ComEventInterface] off the _Event interface and makes its
