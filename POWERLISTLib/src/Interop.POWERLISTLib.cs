@@ -9,8 +9,8 @@ namespace POWERLISTLib
     /// This is the coclass for the playlist control. ComSourceInterfaces names _DPowerListEvents as
     /// the source interface, and its events are raised through _DPowerListEvents_Event.
     /// </summary>
-    [TypeLibType(34)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("20C2C286-BDE8-441B-B73D-AFA22D914DA5")]
     [ComSourceInterfaces("POWERLISTLib._DPowerListEvents\0\0")]
     [ComImport]
@@ -159,9 +159,9 @@ namespace POWERLISTLib
     /// This is the dispatch interface for the control's methods. Calls are dispatched by DispId, so
     /// the DispId values must match the control and declaration order does not matter.
     /// </summary>
-    [TypeLibType(4112)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [Guid("3F95A360-48CA-47B4-B9EF-CA19B94D074D")]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface _DPowerList
     {
@@ -274,13 +274,13 @@ namespace POWERLISTLib
     }
 
     /// <summary>
-    /// This is a dispatch-only event interface (InterfaceType 2). Events arrive through
+    /// This is a dispatch-only event interface (InterfaceIsIDispatch). Events arrive through
     /// IDispatch.Invoke by DispId, so parameter types must match the control's definitions for
     /// marshalling to succeed.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("3790C037-C104-4AAC-97D4-0DE9280AF7E3")]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface _DPowerListEvents
     {
@@ -314,7 +314,7 @@ namespace POWERLISTLib
     /// provider that advises a sink helper on the control's connection point for each handler.
     /// </summary>
     [ComEventInterface(typeof(_DPowerListEvents), typeof(_DPowerListEvents_EventProvider))]
-    [TypeLibType(16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _DPowerListEvents_Event
     {
