@@ -21,12 +21,8 @@ namespace POWERLISTLib
         private void Init()
         {
             IConnectionPoint pCP = null;
-            // These 16 bytes are the IID of the source interface the control fires. They are laid
-            // out as the Guid(byte[]) constructor expects, so changing any byte points
-            // FindConnectionPoint at a different interface.
-            Guid uuid = new Guid(new byte[] { 
-                0x37, 0xc0, 0x90, 0x37, 4, 0xc1, 0xac, 0x4a, 0x97, 0xd4, 13, 0xe9, 40, 10, 0xf7, 0xe3
-             });
+            // The IID of the source interface the control fires.
+            Guid uuid = typeof(_DPowerListEvents).GUID;
             // If the container has no connection point for this IID, FindConnectionPoint throws
             // and the calling add fails. Neither field is set in that case.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out pCP);

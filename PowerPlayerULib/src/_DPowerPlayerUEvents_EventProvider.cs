@@ -31,9 +31,8 @@ namespace PowerPlayerULib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            // Sixteen-byte IID of the event interface that the sink helper implements. It must
-            // match that interface, or the lookup finds no connection point.
-            Guid riid = new Guid(new byte[] { 0x36, 230, 12, 0x5d, 0xcd, 0x38, 0xe7, 0x4a, 0x8b, 0xef, 0xd3, 60, 0xe4, 160, 0x1c, 0x83 });
+            // The IID of the event interface that the sink helper implements.
+            Guid riid = typeof(_DPowerPlayerUEvents).GUID;
             // A failure here throws, which leaves both fields null. The calling add then creates
             // no helper, and its finally block still releases the lock.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
