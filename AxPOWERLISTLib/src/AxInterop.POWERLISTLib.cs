@@ -54,7 +54,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     // The exception carries the member name and the kind of access, so this string
                     // must match the property name to report the right member. Every guard in this
@@ -65,7 +65,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BackImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -85,7 +85,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -93,7 +93,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -112,7 +112,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BoderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -120,7 +120,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("BoderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -135,7 +135,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HeaderBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -143,7 +143,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HeaderBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -158,7 +158,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HeaderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -166,7 +166,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HeaderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -181,7 +181,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HotItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -189,7 +189,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HotItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -204,7 +204,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -212,7 +212,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -227,7 +227,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("selectItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -235,7 +235,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("selectItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -250,7 +250,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TooltipBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -258,7 +258,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TooltipBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -273,7 +273,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TooltipColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -281,7 +281,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TooltipColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -296,7 +296,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Client", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -304,7 +304,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Client", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -319,7 +319,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ListServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -327,7 +327,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ListServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -342,7 +342,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GeneraColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -350,7 +350,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GeneraColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -365,7 +365,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeadChannelColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -373,7 +373,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeadChannelColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -388,7 +388,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("FlatScrollBar", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -396,7 +396,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("FlatScrollBar", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -411,7 +411,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Publisher", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -419,7 +419,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Publisher", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -434,7 +434,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Keyword", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -442,7 +442,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Keyword", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -457,7 +457,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Lmt", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -465,7 +465,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Lmt", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -480,7 +480,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UseImgSkin", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -488,7 +488,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UseImgSkin", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -503,7 +503,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SkinPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -511,7 +511,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SkinPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -526,7 +526,7 @@ namespace AxPOWERLISTLib
         {
             get
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsVOD", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
@@ -534,7 +534,7 @@ namespace AxPOWERLISTLib
             }
             set
             {
-                if ((object)ocx == null)
+                if (ocx == null)
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsVOD", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
@@ -624,7 +624,7 @@ namespace AxPOWERLISTLib
         /// </summary>
         public virtual void SetPlayer(int hWnd)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPlayer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -633,7 +633,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetBkImage(string lpszURL)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetBkImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -646,7 +646,7 @@ namespace AxPOWERLISTLib
         /// </summary>
         public virtual void SetListSelectItemColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListSelectItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -655,7 +655,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetListItemColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -664,7 +664,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetListHotItemColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListHotItemColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -673,7 +673,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetListBkColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -682,7 +682,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetListHeaderBkColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListHeaderBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -691,7 +691,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetListBorderColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListBorderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -700,7 +700,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetListHeaderColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetListHeaderColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -709,7 +709,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetTooltipBkColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetTooltipBkColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -718,7 +718,7 @@ namespace AxPOWERLISTLib
 
         public virtual void SetTooltipColor(int clr)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetTooltipColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }

@@ -26,7 +26,7 @@ namespace POWERLISTLib
             // If the container has no connection point for this IID, FindConnectionPoint throws
             // and the calling add fails. Neither field is set in that case.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out pCP);
-            this.m_ConnectionPoint = (IConnectionPoint) pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

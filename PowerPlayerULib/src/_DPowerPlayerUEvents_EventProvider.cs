@@ -36,7 +36,7 @@ namespace PowerPlayerULib
             // A failure here throws, which leaves both fields null. The calling add then creates
             // no helper, and its finally block still releases the lock.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
