@@ -26,43 +26,35 @@ namespace AxPOWERPLAYERLib {
         /// it, returning only after the parent's handlers finish.
         /// </summary>
         public virtual void PlayStop() {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnPlayStop(this.parent, e);
+            this.parent.RaiseOnPlayStop(this.parent, new System.EventArgs());
         }
         
         public virtual void PlayStart() {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnPlayStart(this.parent, e);
+            this.parent.RaiseOnPlayStart(this.parent, new System.EventArgs());
         }
         
         public virtual void StatusText(string lpszStatusText) {
-            _DPowerPlayerEvents_StatusTextEvent e = new _DPowerPlayerEvents_StatusTextEvent(lpszStatusText);
-            this.parent.RaiseOnStatusText(this.parent, e);
+            this.parent.RaiseOnStatusText(this.parent, new _DPowerPlayerEvents_StatusTextEvent(lpszStatusText));
         }
         
         public virtual void OnLoginError(int lError, string szErrorMsg) {
-            _DPowerPlayerEvents_OnLoginErrorEvent e = new _DPowerPlayerEvents_OnLoginErrorEvent(lError, szErrorMsg);
-            this.parent.RaiseOnOnLoginError(this.parent, e);
+            this.parent.RaiseOnOnLoginError(this.parent, new _DPowerPlayerEvents_OnLoginErrorEvent(lError, szErrorMsg));
         }
         
         public virtual void OnPlay(string szName, string szURL) {
-            _DPowerPlayerEvents_OnPlayEvent e = new _DPowerPlayerEvents_OnPlayEvent(szName, szURL);
-            this.parent.RaiseOnOnPlay(this.parent, e);
+            this.parent.RaiseOnOnPlay(this.parent, new _DPowerPlayerEvents_OnPlayEvent(szName, szURL));
         }
         
         public virtual void TopMostChanged() {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnTopMostChanged(this.parent, e);
+            this.parent.RaiseOnTopMostChanged(this.parent, new System.EventArgs());
         }
         
         public virtual void TrackingPopupMenu(int lTracking) {
-            _DPowerPlayerEvents_TrackingPopupMenuEvent e = new _DPowerPlayerEvents_TrackingPopupMenuEvent(lTracking);
-            this.parent.RaiseOnTrackingPopupMenu(this.parent, e);
+            this.parent.RaiseOnTrackingPopupMenu(this.parent, new _DPowerPlayerEvents_TrackingPopupMenuEvent(lTracking));
         }
         
         public virtual void adsURLDS(int lTimeLong, string lpszURL) {
-            _DPowerPlayerEvents_adsURLDSEvent e = new _DPowerPlayerEvents_adsURLDSEvent(lTimeLong, lpszURL);
-            this.parent.RaiseOnadsURLDS(this.parent, e);
+            this.parent.RaiseOnadsURLDS(this.parent, new _DPowerPlayerEvents_adsURLDSEvent(lTimeLong, lpszURL));
         }
     }
 }

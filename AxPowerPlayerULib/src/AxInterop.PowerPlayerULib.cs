@@ -104,18 +104,15 @@ namespace AxPowerPlayerULib
         /// </summary>
         public virtual void PlayStop()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnPlayStop(parent, e);
+            parent.RaiseOnPlayStop(parent, new System.EventArgs());
         }
         public virtual void PlayStart()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnPlayStart(parent, e);
+            parent.RaiseOnPlayStart(parent, new System.EventArgs());
         }
         public virtual void StatusText(string lpszStatusText)
         {
-            _DPowerPlayerUEvents_StatusTextEvent e = new _DPowerPlayerUEvents_StatusTextEvent(lpszStatusText);
-            parent.RaiseOnStatusText(parent, e);
+            parent.RaiseOnStatusText(parent, new _DPowerPlayerUEvents_StatusTextEvent(lpszStatusText));
         }
         /// <summary>
         /// The error code and message stay paired in one object so a handler reads both from the
@@ -123,36 +120,30 @@ namespace AxPowerPlayerULib
         /// </summary>
         public virtual void OnLoginError(int lError, string szErrorMsg)
         {
-            _DPowerPlayerUEvents_OnLoginErrorEvent e = new _DPowerPlayerUEvents_OnLoginErrorEvent(lError, szErrorMsg);
-            parent.RaiseOnOnLoginError(parent, e);
+            parent.RaiseOnOnLoginError(parent, new _DPowerPlayerUEvents_OnLoginErrorEvent(lError, szErrorMsg));
         }
         public virtual void OnPlay(string szName, string szURL)
         {
-            _DPowerPlayerUEvents_OnPlayEvent e = new _DPowerPlayerUEvents_OnPlayEvent(szName, szURL);
-            parent.RaiseOnOnPlay(parent, e);
+            parent.RaiseOnOnPlay(parent, new _DPowerPlayerUEvents_OnPlayEvent(szName, szURL));
         }
         public virtual void TopMostChanged()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnTopMostChanged(parent, e);
+            parent.RaiseOnTopMostChanged(parent, new System.EventArgs());
         }
         /// <summary>
         /// lTracking is forwarded as raw as it comes; this class gives its values no meaning.
         /// </summary>
         public virtual void TrackingPopupMenu(int lTracking)
         {
-            _DPowerPlayerUEvents_TrackingPopupMenuEvent e = new _DPowerPlayerUEvents_TrackingPopupMenuEvent(lTracking);
-            parent.RaiseOnTrackingPopupMenu(parent, e);
+            parent.RaiseOnTrackingPopupMenu(parent, new _DPowerPlayerUEvents_TrackingPopupMenuEvent(lTracking));
         }
         public virtual void adsURLDS(int lTimeLong, string lpszURL)
         {
-            _DPowerPlayerUEvents_adsURLDSEvent e = new _DPowerPlayerUEvents_adsURLDSEvent(lTimeLong, lpszURL);
-            parent.RaiseOnadsURLDS(parent, e);
+            parent.RaiseOnadsURLDS(parent, new _DPowerPlayerUEvents_adsURLDSEvent(lTimeLong, lpszURL));
         }
         public virtual void OnParserUrlComp(short sRate)
         {
-            _DPowerPlayerUEvents_OnParserUrlCompEvent e = new _DPowerPlayerUEvents_OnParserUrlCompEvent(sRate);
-            parent.RaiseOnOnParserUrlComp(parent, e);
+            parent.RaiseOnOnParserUrlComp(parent, new _DPowerPlayerUEvents_OnParserUrlCompEvent(sRate));
         }
 
 
