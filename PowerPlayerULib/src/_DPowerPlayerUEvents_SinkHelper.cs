@@ -50,27 +50,27 @@ namespace PowerPlayerULib
             }
         }
 
-        public void StatusText(string text)
+        public void StatusText(string lpszStatusText)
         {
             if (this.m_StatusTextDelegate != null)
             {
-                this.m_StatusTextDelegate(text);
+                this.m_StatusTextDelegate(lpszStatusText);
             }
         }
 
-        public void OnLoginError(int code, string message)
+        public void OnLoginError(int lError, string szErrorMsg)
         {
             if (this.m_OnLoginErrorDelegate != null)
             {
-                this.m_OnLoginErrorDelegate(code, message);
+                this.m_OnLoginErrorDelegate(lError, szErrorMsg);
             }
         }
 
-        public void OnPlay(string arg1, string arg2)
+        public void OnPlay(string szName, string szURL)
         {
             if (this.m_OnPlayDelegate != null)
             {
-                this.m_OnPlayDelegate(arg1, arg2);
+                this.m_OnPlayDelegate(szName, szURL);
             }
         }
 
@@ -82,27 +82,27 @@ namespace PowerPlayerULib
             }
         }
 
-        public void TrackingPopupMenu(int value)
+        public void TrackingPopupMenu(int lTracking)
         {
             if (this.m_TrackingPopupMenuDelegate != null)
             {
-                this.m_TrackingPopupMenuDelegate(value);
+                this.m_TrackingPopupMenuDelegate(lTracking);
             }
         }
 
-        public void adsURLDS(int value, string text)
+        public void adsURLDS(int lTimeLong, string lpszURL)
         {
             if (this.m_adsURLDSDelegate != null)
             {
-                this.m_adsURLDSDelegate(value, text);
+                this.m_adsURLDSDelegate(lTimeLong, lpszURL);
             }
         }
 
-        public void OnParserUrlComp(short result)
+        public void OnParserUrlComp(short sRate)
         {
             if (this.m_OnParserUrlCompDelegate != null)
             {
-                this.m_OnParserUrlCompDelegate(result);
+                this.m_OnParserUrlCompDelegate(sRate);
             }
         }
 
